@@ -3,7 +3,6 @@ namespace Localviewer {
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using Localviewer;
     using Microsoft.Win32;
 
     public class InitForm : System.Windows.Forms.Form {
