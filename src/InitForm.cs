@@ -187,8 +187,8 @@ namespace Localviewer {
             timerAutoStartTimecount.Enabled = false;
 
             // 接続先PCを開く
-            MainForm imain = new MainForm(txtRemotePC.Text, int.Parse(txtPortNo.Text), txtUpdateTime.Text, chbFullscreen.Checked, chbHedderOff.Checked, chbAutostart.Checked, txtAutostartTime.Text);
-            imain.Show();
+            MainForm mainForm = new MainForm(txtRemotePC.Text, int.Parse(txtPortNo.Text), txtUpdateTime.Text, chbFullscreen.Checked, chbHedderOff.Checked, chbAutostart.Checked, txtAutostartTime.Text);
+            mainForm.Show();
             this.Hide();
 
         }
@@ -209,12 +209,11 @@ namespace Localviewer {
         /// <param name="e">EventArgs</param>
         private void timerAutoStartTimecount_Tick(object sender, System.EventArgs e) {
             // 起動までの時間を表示させる
-            int tmp = int.Parse(lblAutoTimeCount.Text);
-            if (0 < tmp) {
+            int count = int.Parse(lblAutoTimeCount.Text);
+            if (0 < count) {
                 // 起動まで時間を1減らす
-                tmp--;
-                string setVal = tmp.ToString();
-                lblAutoTimeCount.Text = setVal;
+                count--;
+                lblAutoTimeCount.Text = count.ToString();
             }
         }
 
